@@ -1238,6 +1238,14 @@ namespace Game.Main.View
             {
                 item = trans.gameObject.AddComponent<ElevatorItem>();
             }
+            else if (data.scriptType == 153)
+            {
+                item = trans.gameObject.AddComponent<EstateCarItem>();
+            }
+            else if (data.scriptType == 185)
+            {
+                item = trans.gameObject.AddComponent<CableCarItem>();
+            }
             else if (data.scriptType == 164)
             {
                 item = trans.gameObject.AddComponent<ElevatorButtonItem>();

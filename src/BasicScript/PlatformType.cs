@@ -1,0 +1,10 @@
+namespace BasicScript
+{
+    public enum PlatformType
+    {
+        EDITOR,
+        IOS,
+        WIN,
+        PC,
+    }
+}

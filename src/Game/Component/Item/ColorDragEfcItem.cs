@@ -1,0 +1,6 @@
+namespace Game.Component
+{
+    public class ColorDragEfcItem : BaseItem
+    {
+    }
+}
