@@ -340,6 +340,8 @@ namespace UnityEngine
             sb.Append(' ', depth * 2).Append(go.name);
             if (!go.activeSelf) sb.Append(" [inactive]");
             sb.Append(" pos=").Append(t.localPosition).Append(" scale=").Append(t.localScale);
+            float rot = t.localEulerAngles.z;
+            if (rot != 0) sb.Append(" rot=").Append(Mathf.Short(rot));
             if (go.layer != 0) sb.Append(" layer=").Append(go.layer);
             var comps = new List<string>();
             foreach (var c in go.m_Components)

@@ -232,6 +232,7 @@ namespace Game.Main.Model
                 Directory.Delete(ArchiveFolder, true);
             }
             maxItemIndex = FIRST_ITEM_INDEX;
+            Trace.Log("Archive cleared: every map comes back from its layout");
         }
 
         /// <summary>
