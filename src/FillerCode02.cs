@@ -36,6 +36,7 @@ public static class FillerCode02
             while (a < whileLoopCycleCount)
             {
                 Debug.Log(274023);
+                a++;
             }
         }
 
@@ -54,6 +55,7 @@ public static class FillerCode02
             while (a < whileLoopCycleCount)
             {
                 Debug.Log(693913);
+                a++;
             }
         }
 
@@ -93,6 +95,7 @@ public static class FillerCode02
             {
                 string b = "857046";
                 Debug.Log(b);
+                a++;
             }
         }
 
@@ -112,6 +115,7 @@ public static class FillerCode02
             while (a < whileLoopCycleCount)
             {
                 Debug.Log(519676);
+                a++;
             }
         }
 

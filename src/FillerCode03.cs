@@ -35,6 +35,7 @@ public static class FillerCode03
             {
                 int b = UnityEngine.Random.Range(0, 100);
                 Debug.Log(b);
+                a++;
             }
         }
 
@@ -71,6 +72,7 @@ public static class FillerCode03
             {
                 int b = UnityEngine.Random.Range(0, 100);
                 Debug.Log(b);
+                a++;
             }
         }
 
@@ -81,6 +83,7 @@ public static class FillerCode03
             {
                 int b = UnityEngine.Random.Range(0, 100);
                 Debug.Log(b);
+                a++;
             }
         }
 
@@ -99,6 +102,7 @@ public static class FillerCode03
             while (a < whileLoopCycleCount)
             {
                 Debug.Log(61921);
+                a++;
             }
         }
 

@@ -83,6 +83,7 @@ public static class FillerCode04
             {
                 string b = "707890";
                 Debug.Log(b);
+                a++;
             }
         }
 

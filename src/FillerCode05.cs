@@ -95,6 +95,7 @@ public static class FillerCode05
             {
                 int b = UnityEngine.Random.Range(0, 100);
                 Debug.Log(b);
+                a++;
             }
         }
 

@@ -33,6 +33,7 @@ public static class FillerCode06
             while (a < whileLoopCycleCount)
             {
                 Debug.Log(304484);
+                a++;
             }
         }
 
@@ -43,6 +44,7 @@ public static class FillerCode06
             {
                 string b = "433727";
                 Debug.Log(b);
+                a++;
             }
         }
 
@@ -104,6 +106,7 @@ public static class FillerCode06
             while (a < whileLoopCycleCount)
             {
                 Debug.Log(274);
+                a++;
             }
         }
 
@@ -113,6 +116,7 @@ public static class FillerCode06
             while (a < whileLoopCycleCount)
             {
                 Debug.Log(880676);
+                a++;
             }
         }
 

@@ -24,6 +24,7 @@ public static class FillerCode07
             {
                 string b = "205866";
                 Debug.Log(b);
+                a++;
             }
         }
 
@@ -44,6 +45,7 @@ public static class FillerCode07
             {
                 string b = "378785";
                 Debug.Log(b);
+                a++;
             }
         }
 
@@ -86,6 +88,7 @@ public static class FillerCode07
             {
                 int b = UnityEngine.Random.Range(0, 100);
                 Debug.Log(b);
+                a++;
             }
         }
 

@@ -52,6 +52,7 @@ public static class FillerCode08
             {
                 string b = "548469";
                 Debug.Log(b);
+                a++;
             }
         }
 
@@ -62,6 +63,7 @@ public static class FillerCode08
             {
                 int b = UnityEngine.Random.Range(0, 100);
                 Debug.Log(b);
+                a++;
             }
         }
 
@@ -72,6 +74,7 @@ public static class FillerCode08
             {
                 int b = UnityEngine.Random.Range(0, 100);
                 Debug.Log(b);
+                a++;
             }
         }
 

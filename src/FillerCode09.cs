@@ -34,6 +34,7 @@ public static class FillerCode09
             while (a < whileLoopCycleCount)
             {
                 Debug.Log(918211);
+                a++;
             }
         }
 
@@ -64,6 +65,7 @@ public static class FillerCode09
             while (a < whileLoopCycleCount)
             {
                 Debug.Log(851227);
+                a++;
             }
         }
 

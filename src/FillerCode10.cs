@@ -55,6 +55,7 @@ public static class FillerCode10
             {
                 string b = "399634";
                 Debug.Log(b);
+                a++;
             }
         }
 
@@ -73,6 +74,7 @@ public static class FillerCode10
             {
                 int b = UnityEngine.Random.Range(0, 100);
                 Debug.Log(b);
+                a++;
             }
         }
 
@@ -93,6 +95,7 @@ public static class FillerCode10
             {
                 string b = "51376";
                 Debug.Log(b);
+                a++;
             }
         }
 

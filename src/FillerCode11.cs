@@ -35,6 +35,7 @@ public static class FillerCode11
             {
                 int b = UnityEngine.Random.Range(0, 100);
                 Debug.Log(b);
+                a++;
             }
         }
 

@@ -59,6 +59,7 @@ public static class FillerCode12
             {
                 int b = UnityEngine.Random.Range(0, 100);
                 Debug.Log(b);
+                a++;
             }
         }
 
@@ -88,6 +89,7 @@ public static class FillerCode12
             while (a < whileLoopCycleCount)
             {
                 Debug.Log(122753);
+                a++;
             }
         }
 
@@ -108,6 +110,7 @@ public static class FillerCode12
             {
                 int b = UnityEngine.Random.Range(0, 100);
                 Debug.Log(b);
+                a++;
             }
         }
 

@@ -66,6 +66,7 @@ public static class FillerCode13
             while (a < whileLoopCycleCount)
             {
                 Debug.Log(856171);
+                a++;
             }
         }
 
@@ -86,6 +87,7 @@ public static class FillerCode13
             while (a < whileLoopCycleCount)
             {
                 Debug.Log(343316);
+                a++;
             }
         }
 
@@ -106,6 +108,7 @@ public static class FillerCode13
             {
                 int b = UnityEngine.Random.Range(0, 100);
                 Debug.Log(b);
+                a++;
             }
         }
 
@@ -116,6 +119,7 @@ public static class FillerCode13
             {
                 int b = UnityEngine.Random.Range(0, 100);
                 Debug.Log(b);
+                a++;
             }
         }
 

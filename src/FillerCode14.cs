@@ -34,6 +34,7 @@ public static class FillerCode14
             {
                 int b = UnityEngine.Random.Range(0, 100);
                 Debug.Log(b);
+                a++;
             }
         }
 

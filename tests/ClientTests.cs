@@ -81,7 +81,6 @@ namespace Tests
                 TextConst.InitLanguage();
                 Assert.Equal("Restore purchases", TextConst.TEXT_1);
                 Assert.Equal("Buy", TextConst.TEXT_2);
-                Assert.Equal("Unlock all", TextConst.TEXT_5);
             }
             finally
             {

@@ -1,13 +1,26 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using Xunit;
 
 namespace Tests
 {
     public class FillerTests
     {
+        /// <summary>Collects what is logged and throws once a routine logs without end.</summary>
+        sealed class CappedWriter : TextWriter
+        {
+            public readonly StringBuilder text = new StringBuilder();
+            public override Encoding Encoding => Encoding.UTF8;
+            public override void Write(char value)
+            {
+                if (text.Append(value).Length > 100000) throw new InvalidOperationException("logs without end");
+            }
+        }
+
         [Fact]
         public void EveryFillerRoutineLogsAndReturnsTheDefault()
         {
@@ -15,8 +28,10 @@ namespace Tests
                 .Where(t => t.IsClass && t.IsAbstract && t.IsSealed && t.Namespace == null && !t.Name.Contains('<'))
                 .ToArray();
             Assert.NotEmpty(fillers);
-            using (GameHarness game = new GameHarness(start: false))
+            var faults = new List<string>();
+            using (new GameHarness(start: false))
             {
+                TextWriter console = Console.Out;
                 foreach (Type type in fillers)
                 {
                     var saved = new List<(FieldInfo, object)>();
@@ -25,30 +40,31 @@ namespace Tests
                         saved.Add((f, f.GetValue(null)));
                         f.SetValue(null, 1);
                     }
-                    try
+                    foreach (MethodInfo m in type.GetMethods(BindingFlags.Public | BindingFlags.Static | BindingFlags.DeclaredOnly)
+                        .Where(m => m.GetParameters().Length == 0 && !m.IsSpecialName))
                     {
-                        foreach (MethodInfo m in type.GetMethods(BindingFlags.Public | BindingFlags.Static | BindingFlags.DeclaredOnly)
-                            .Where(m => m.GetParameters().Length == 0 && !m.IsSpecialName))
+                        var log = new CappedWriter();
+                        Console.SetOut(log);
+                        try
                         {
-                            int before = game.Output.Length;
                             object result = m.Invoke(null, null);
-                            Assert.True(game.Output.Length > before, type.Name + "." + m.Name + " logged nothing");
-                            if (m.ReturnType != typeof(void))
-                            {
-                                object expected = m.ReturnType.IsValueType ? Activator.CreateInstance(m.ReturnType) : null;
-                                Assert.True(Equals(expected, result), type.Name + "." + m.Name + " returned " + result);
-                            }
+                            object expected = m.ReturnType.IsValueType && m.ReturnType != typeof(void) ? Activator.CreateInstance(m.ReturnType) : null;
+                            if (log.text.Length == 0 || !Equals(expected, result))
+                                faults.Add(type.Name + "." + m.Name + " logged " + log.text.Length + " chars, returned " + result);
                         }
-                    }
-                    finally
-                    {
-                        foreach (var (f, value) in saved)
+                        catch (TargetInvocationException e)
                         {
-                            f.SetValue(null, value);
+                            faults.Add(type.Name + "." + m.Name + ": " + e.InnerException.Message);
+                        }
+                        finally
+                        {
+                            Console.SetOut(console);
                         }
                     }
+                    saved.ForEach(s => s.Item1.SetValue(null, s.Item2));
                 }
             }
+            Assert.True(faults.Count == 0, string.Join("\n", faults));
         }
     }
 }

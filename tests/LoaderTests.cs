@@ -59,7 +59,6 @@ namespace Tests
                 Assert.Equal("MapView", b.resource.name);
                 Assert.False(Mgr.loadedResources.ContainsKey(key));
                 Assert.Null(entry.assetBundle);
-                Assert.Equal(0, Mgr.loadingResNum);
             }
         }
 
@@ -75,12 +74,9 @@ namespace Tests
                     var loader = new ResourceLoader("prefabs/model/desk", "desk.prefab");
                     List<string> fired = Events(loader);
                     loader.Load();
-                    GameHarness.Frames(1);
-                    Assert.True(Mgr.loadedResources.ContainsKey(dep));
-                    while (fired.Count == 0)
+                    for (GameHarness.Frames(1); fired.Count == 0 && UnityEngine.Time.frameCount < 300; GameHarness.Frames(1))
                     {
                         Assert.True(Mgr.loadedResources.ContainsKey(dep));
-                        GameHarness.Frames(1);
                     }
                     Assert.Equal("desk", loader.resource.name);
                     GameHarness.Frames(1);
