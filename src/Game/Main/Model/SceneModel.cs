@@ -199,6 +199,8 @@ namespace Game.Main.Model
             if (elevator != null) elevatorData = vehicles.ContainsKey(101) ? vehicles[101] : new List<ItemArchiveData>();
             if (estateCar != null) estateCarData = vehicles.ContainsKey(102) ? vehicles[102] : new List<ItemArchiveData>();
             if (cableCar != null) cableCarData = vehicles.ContainsKey(103) ? vehicles[103] : new List<ItemArchiveData>();
+            // the box's column runs from the top down
+            box.Sort((a, b) => b.y.CompareTo(a.y));
             storageboxData = box;
             this.maxItemIndex = maxItemIndex;
             SaveShared();

@@ -491,6 +491,8 @@ namespace Game.Main.View
                         }
                         else if (childData.mapId == 0)
                         {
+                            childData.x = child.position.x;
+                            childData.y = child.position.y;
                             childData.localX = child.localPosition.x;
                             childData.localY = child.localPosition.y;
                             childData.mapId = 102;
@@ -513,6 +515,8 @@ namespace Game.Main.View
                         }
                         else if (childData.mapId == 0)
                         {
+                            childData.x = child.position.x;
+                            childData.y = child.position.y;
                             childData.localX = child.localPosition.x;
                             childData.localY = child.localPosition.y;
                             childData.mapId = 103;
