@@ -74,10 +74,12 @@ namespace Game.Manager
             foreach (string bundle in pending)
             {
                 SpriteLoader loader = new SpriteLoader(bundle, bundle, false, true);
-                EventObjectHandler onDone = null;
-                onDone = (evt) =>
+                EventObjectHandler onDone = (evt) =>
                 {
-                    commonResources[bundle] = loader;
+                    if (loader.resource != null)
+                    {
+                        commonResources[bundle] = loader;
+                    }
                     pending.Remove(bundle);
                     if (pending.Count == 0)
                     {

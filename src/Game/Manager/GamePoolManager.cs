@@ -20,9 +20,10 @@ namespace Game.Manager
         private Dictionary<string, PrefabPool> pools = new Dictionary<string, PrefabPool>();
 
         /// <summary>
-        /// Makes preloadAmount copies now; at most limitAmount are kept when given back.
+        /// Makes preloadAmount copies now, all in this frame (preloadPerFrame would spread a larger
+        /// preload over frames); at most limitAmount are kept when given back.
         /// </summary>
-        public void InitPrefabPool(string path, Transform prefab, int preloadAmount, int limitAmount, int preloadFrames)
+        public void InitPrefabPool(string path, Transform prefab, int preloadAmount, int limitAmount, int preloadPerFrame)
         {
             if (pools.ContainsKey(path))
             {
