@@ -105,7 +105,9 @@ namespace Tests
         {
             using (new GameHarness())
             {
-                SaveTests.Clr.OCPurchaseView(true, true);
+                // the map view's purchase button is hidden but keeps its listeners
+                GameHarness.Find("UIRoot/MapView/BtnPurchase").SetActive(true);
+                GameHarness.Send("UIRoot/MapView/BtnPurchase", EventTriggerType.PointerClick);
                 GameHarness.Frames(5);
                 foreach (string year in new[] { "", (DateTime.Now.Year - 17).ToString() })
                 {
