@@ -110,5 +110,26 @@ namespace Tests
                 Assert.Equal(0f, Camera.main.transform.position.x, 3);
             }
         }
+
+        [Fact]
+        public void LayoutReadsTheSameUnderADecimalCommaCulture()
+        {
+            System.Globalization.CultureInfo culture = System.Globalization.CultureInfo.CurrentCulture;
+            System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("fr-FR");
+            try
+            {
+                using (new GameHarness())
+                {
+                    Enter("BtnSceneC");
+                    Assert.Equal(9, Find("Map1/SceneLayer/Items").transform.GetComponentsInChildren<BaseItem>().Length);
+                    Assert.Equal(3, Find("StorageBox/Box/Items").transform.childCount);
+                    Assert.Same(Item<BaseItem>("1003"), Item<BaseItem>("character2").parentItem);
+                }
+            }
+            finally
+            {
+                System.Globalization.CultureInfo.CurrentCulture = culture;
+            }
+        }
     }
 }

@@ -379,7 +379,7 @@ namespace Game.Main.View
                     if (itemData != null)
                     {
                         mapId = int.Parse(ids[1]);
-                        archiveData = BaseItem.CreateBasicData(itemData, layer, float.Parse(ids[2]), float.Parse(ids[3]), true);
+                        archiveData = BaseItem.CreateBasicData(itemData, layer, float.Parse(ids[2], System.Globalization.CultureInfo.InvariantCulture), float.Parse(ids[3], System.Globalization.CultureInfo.InvariantCulture), true);
                         model.storageboxData.Add(archiveData);
                         // Storage box items take their index from the id with "character" removed,
                         // so such ids must parse as uint after that removal. For example,
