@@ -93,9 +93,9 @@ namespace Tests
         {
             using (new GameHarness())
             {
-                Assert.Contains("button=\"FPS：0.00\"", EngineHost.Tree("Client"));
+                Assert.Contains($"button=\"FPS：{0f:F2}\"", EngineHost.Tree("Client"));
                 GameHarness.Frames(60);
-                Assert.Contains("button=\"FPS：60.00\"", EngineHost.Tree("Client"));
+                Assert.Contains($"button=\"FPS：{60f:F2}\"", EngineHost.Tree("Client"));
             }
         }
 
