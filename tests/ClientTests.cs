@@ -77,10 +77,16 @@ namespace Tests
                 TextConst.InitLanguage();
                 Assert.Equal("购买", TextConst.TEXT_2);
                 Assert.Equal("教室，政教处，综合教室，操场，礼堂", TextConst.TEXT_6);
-                Application.systemLanguage = SystemLanguage.Italian;
+                Application.systemLanguage = SystemLanguage.Polish;
                 TextConst.InitLanguage();
                 Assert.Equal("Restore purchases", TextConst.TEXT_1);
                 Assert.Equal("Buy", TextConst.TEXT_2);
+                // the five place names split on the same separator in every language
+                Assert.Equal(new[] { "Classroom", "Student Affairs Office", "Integrated classroom", "Playground", "Auditorium" }, TextConst.TEXT_6.Split('，'));
+                Application.systemLanguage = SystemLanguage.Swedish;
+                TextConst.InitLanguage();
+                string[] swedish = TextConst.TEXT_6.Split('，');
+                Assert.Equal((5, "Student Affairs Office"), (swedish.Length, swedish[1]));
             }
             finally
             {

@@ -110,6 +110,10 @@ namespace Tests
                 Assert.Equal(1, Mgr.loadedResources[key].quoteNum);
                 b.Destroy(true);
                 Assert.False(Mgr.loadedResources.ContainsKey(key));
+                // the common loader holds its bundle outside the cache and unloads it itself
+                UnityEngine.AssetBundle common = Mgr.commonResources["assets/sprite/common"].assetBundle;
+                Mgr.ClearAssets(true);
+                Assert.True(common == null);
             }
         }
     }

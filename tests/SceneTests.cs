@@ -1,5 +1,7 @@
 using System.Linq;
 using Game.Component;
+using Game.Core;
+using Game.Main.Model;
 using Game.Manager;
 using UnityEngine;
 using UnityEngine.Purchasing;
@@ -62,7 +64,11 @@ namespace Tests
         {
             using (new GameHarness())
             {
+                // a pending elevator transfer into a map with no elevator is only cleared
+                Singleton<SceneModel>.Instance.isElevatorTransfer = true;
                 Enter("BtnSceneD");
+                Assert.False(Singleton<SceneModel>.Instance.isElevatorTransfer);
+                Assert.Null(Scene.GetItemByScriptType(73));
                 BaseItem car = Scene.GetItemByScriptType(153);
                 Assert.IsType<EstateCarItem>(car);
                 Assert.Equal(new[] { "1003", "1016" }, car.childItems.Select(i => i.itemData.id).OrderBy(s => s));

@@ -85,6 +85,7 @@ namespace UnityEngine
                 case "fr": return SystemLanguage.French;
                 case "de": return SystemLanguage.German;
                 case "id": return SystemLanguage.Indonesian;
+                case "it": return SystemLanguage.Italian;
                 case "ja": return SystemLanguage.Japanese;
                 case "ko": return SystemLanguage.Korean;
                 case "pt": return SystemLanguage.Portuguese;

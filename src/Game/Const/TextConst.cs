@@ -40,6 +40,8 @@ namespace Game.Const
                 InitGerman( );
             } else if (Application.systemLanguage == SystemLanguage.Indonesian) {
                 InitIndonesian( );
+            } else if (Application.systemLanguage == SystemLanguage.Italian) {
+                InitItalian( );
             }else if (Application.systemLanguage == SystemLanguage.Japanese) {
                 InitJapanese( );
             } else if (Application.systemLanguage == SystemLanguage.Korean) {
@@ -89,7 +91,7 @@ namespace Game.Const
             TEXT_3 = "Please verify your year of birth to continue";
             TEXT_4 = "This information is only used for age verification and is never stored";
             TEXT_5 = "Unlock all";
-            TEXT_6 = "Classroom\tStudent，Affairs Office，Integrated classroom，Playground，Auditorium";
+            TEXT_6 = "Classroom，Student Affairs Office，Integrated classroom，Playground，Auditorium";
         }
         private static void InitDanish( ) {
             TEXT_1 = "Gendan køb";
@@ -193,7 +195,7 @@ namespace Game.Const
             TEXT_3 = "Vänligen bekräfta ditt födelseår för att fortsätta";
             TEXT_4 = "Denna uppgift används endast för åldersverifiering och lagras aldrig";
             TEXT_5 = "Unlock all";
-            TEXT_6 = "Classroom Student, Affairs Office, Integrerat klassrum, Lekplats, Auditorium";
+            TEXT_6 = "Classroom，Student Affairs Office，Integrerat klassrum，Lekplats，Auditorium";
         }
         public static void InitTurkish( ) {
             TEXT_1 = "Satın Alınanı Yükle";

@@ -98,8 +98,8 @@ namespace Game.Core.Loader{
                             yield return new WaitForEndOfFrame();
                     }
 
-                    // A dependency that fails leaves dependences[i] null, and the release step
-                    // skips it.
+                    // A dependency that fails gives back its count at once and leaves
+                    // dependences[i] null, so the release step skips it.
                     if (depData.www != null && depData.www.assetBundle != null)
                     {
                         depData.assetBundle = depData.www.assetBundle;
@@ -116,6 +116,10 @@ namespace Game.Core.Loader{
                     else
                     {
                         Trace.LogWarning("依赖资源加载失败：" + tem);
+                        if (--depData.quoteNum <= 0)
+                        {
+                            mgr.loadedResources.Remove(tem);
+                        }
                     }
                 }
             }
@@ -176,6 +180,10 @@ namespace Game.Core.Loader{
             {
                 isError = true;
                 Trace.Log("资源加载失败：" + tem);
+                if (--target.quoteNum <= 0)
+                {
+                    mgr.loadedResources.Remove(tem);
+                }
                 Fire(new BaseEvent(LoadEvent.LOAD_ERROR));
             }
 

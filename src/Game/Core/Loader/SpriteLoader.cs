@@ -61,7 +61,8 @@ namespace Game.Core.Loader
 
         /// <summary>
         /// Each successful load holds one count on the shared cache entry, which the unload step or
-        /// Destroy gives back; the entry is disposed and removed when its count reaches zero.
+        /// Destroy gives back (a failed load gives it back at once); the entry is disposed and
+        /// removed when its count reaches zero.
         /// </summary>
         private IEnumerator StartLoadResource()
         {
@@ -142,6 +143,10 @@ namespace Game.Core.Loader
             }
             else {
                 Trace.Log("Sprite资源加载失败：" + localPath);
+                if (!isCommonRes && --data.quoteNum <= 0)
+                {
+                    man.loadedResources.Remove(localPath);
+                }
                 Fire(new BaseEvent(LoadEvent.LOAD_ERROR));
             }
         }
@@ -174,6 +179,12 @@ namespace Game.Core.Loader
                                 data.Dispose();
                                 man.loadedResources.Remove(localPath);
                             }
+                        }
+                        else if (isCommonRes)
+                        {
+                            // A common loader took its bundle out of the shared cache, so it
+                            // unloads the bundle itself.
+                            assetBundle.Unload(false);
                         }
                         assetBundle = null;
                     }

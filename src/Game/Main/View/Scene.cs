@@ -627,6 +627,7 @@ namespace Game.Main.View
                 if (data == null)
                 {
                     Trace.LogError("物件ID为" + id + "的物件不存在");
+                    return;
                 }
             }
             // Must run before the dedupe check below, so the referenced id is queued even when
@@ -926,8 +927,8 @@ namespace Game.Main.View
                     if (elevator != null)
                     {
                         cameraManager.SetPositionX(elevator.transform.position.x);
+                        ((ElevatorItem)elevator).SetState(ElevatorItem.State.Open);
                     }
-                    ((ElevatorItem)elevator).SetState(ElevatorItem.State.Open);
                     model.isElevatorTransfer = false;
                 }
                 if (elevator != null)
